@@ -1,0 +1,43 @@
+/////////////////////////////////////////////////////////////////////////
+////////////////////////        Shark_Land        ///////////////////////
+///
+/// Validación para entrar al mapa del nivel de Shark_Land, entrar a 
+/// cualquier nivel tiene como requisito mínimo tener cien
+/// puntos totales y poseer la llave del mapa, en caso de no tenerlos 
+/// el camaleón no tiene acceso al nivel.
+/////////////////////////////////////////////////////////////////////////
+using UnityEngine;
+
+/// <summary>
+/// Same rule as the other markers: 100 points and the key clear SharkLand.
+/// </summary>
+[System.Serializable]
+public class SharkLand : MonoBehaviour {
+
+	/// <summary>
+	/// Inicializa la instancia Del Script
+	/// </summary>
+	void Start () {
+	
+	}
+	/// <summary>
+	/// Actualiza la instancia Del Script en cada cuadro
+	/// </summary>
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Se ejecuta cuando el collider del objeto asociado en este Script colisiona.
+	/// </summary>
+	/// <param name="colision">Información sobre la colisión</param>
+	void OnCollisionEnter2D(Collision2D colision){
+		// Points are the global total; the key is the static pasarNivel.llave.
+		if ((colision.gameObject.tag=="camaleon") && (estadisticas.puntos>=100)&&(pasarNivel.llave)){
+			Mapa.SharkLand=false;
+		}else if ((colision.gameObject.tag=="camaleon")&&(estadisticas.puntos<100)){
+			// With enough points but no key, nothing changes.
+			Mapa.SharkLand=true;
+		} 
+	}
+}
