@@ -67,7 +67,7 @@ namespace UnityEngine {
 			held = new HashSet<KeyCode>(keys);
 			bool running = Time.timeScale > 0;
 			Time.deltaTime = step * Time.timeScale;
-			time += Time.deltaTime;
+			time += 0.02 * Time.timeScale;
 			foreach (MonoBehaviour behaviour in Behaviours()) {
 				if (!behaviour.started) {
 					behaviour.started = true;
