@@ -107,6 +107,12 @@ public class Camaleon : MonoBehaviour {
 			velocidadCaminar=20;
 			//Desactivar un booleano
 			agachado=false;
+		}else if ((Input.GetKeyDown(KeyCode.X))&&(enElPiso==true)&&(!atacando)&&(!agachado)){
+			//Activa el ataque con la lengua mientras la tecla se mantiene presionada
+			atacando=true;
+		}else if ((Input.GetKeyUp(KeyCode.X))&&(atacando==true)){
+			//Termina el ataque con la lengua
+			atacando=false;
 		}else if ((Input.GetKeyDown(KeyCode.UpArrow))&& !muerto){
 			//Cambia la propiedad del renderer, para que el mismo posea un color diferente
 			transform.renderer.material.color=new Color(0,0.2f,0.5f,0.3f);

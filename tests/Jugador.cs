@@ -69,6 +69,24 @@ public class Jugador : Escena {
 	}
 
 	[Fact]
+	public void AtacaConLaLenguaSinSaltar() {
+		Camaleon camaleon = NuevoCamaleon();
+		GameObject lengua = new GameObject("lengua");
+		Animator animacion = lengua.AddComponent<Animator>();
+		lengua.AddComponent<lenguaCamaleon>();
+		Frames(2);
+		Frames(2, X);
+		Assert.True(animacion.GetBool("1"));
+		Frames(1, X, Space);
+		Frames(5, X);
+		Assert.Equal(0.5f, camaleon.transform.position.y);
+		Frames(1);
+		Frames(1, Space);
+		Frames(5);
+		Assert.True(camaleon.transform.position.y > 1);
+	}
+
+	[Fact]
 	public void MuereYReiniciaElNivel() {
 		Camaleon camaleon = NuevoCamaleon();
 		Caja("mortal", 2, 0.5f).AddComponent<objetoMortal>();
