@@ -113,7 +113,7 @@ public class Camaleon : MonoBehaviour {
 		}else if ((Input.GetKeyUp(KeyCode.X))&&(atacando==true)){
 			//Termina el ataque con la lengua
 			atacando=false;
-		}else if ((Input.GetKeyDown(KeyCode.UpArrow))&& !muerto){
+		}else if ((Input.GetKeyDown(KeyCode.UpArrow))&& !muerto && targetOn){
 			//Cambia la propiedad del renderer, para que el mismo posea un color diferente
 			transform.renderer.material.color=new Color(0,0.2f,0.5f,0.3f);
 			//Activa el sonido asociado previamente con el Audio Source

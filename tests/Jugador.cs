@@ -63,8 +63,15 @@ public class Jugador : Escena {
 		Assert.True(fruta);
 		Assert.False(Camaleon.muerto);
 		Assert.False(pasarNivel.llave);
-		Frames(185);
+		Frames(34);
+		Frames(1, UpArrow);
+		Frames(155);
 		Assert.Equal(new Color(1, 1, 1, 1), camaleon.renderer.material.color);
+		Assert.True(Camaleon.targetOn);
+		Frames(1, UpArrow);
+		Frames(100);
+		Assert.False(Camaleon.targetOn);
+		Frames(100);
 		Assert.True(Camaleon.targetOn);
 	}
 
