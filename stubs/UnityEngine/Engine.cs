@@ -199,7 +199,7 @@ namespace UnityEngine {
 	}
 
 	public enum KeyCode {
-		None, Space, UpArrow, DownArrow, LeftArrow, RightArrow, Escape, M, P, S, T, X
+		Space, UpArrow, DownArrow, LeftArrow, RightArrow, Escape, M, P, S, T, X
 	}
 
 	// The keys the host holds for the frame.
