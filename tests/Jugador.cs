@@ -76,6 +76,14 @@ public class Jugador : Escena {
 	}
 
 	[Fact]
+	public void TrampaDeTriggerMataAlVisible() {
+		NuevoCamaleon();
+		Caja("trampa", 2, 0.5f, trigger: true).AddComponent<objetoMortal>();
+		Frames(5, RightArrow);
+		Assert.True(Camaleon.muerto);
+	}
+
+	[Fact]
 	public void AtacaConLaLenguaSinSaltar() {
 		Camaleon camaleon = NuevoCamaleon();
 		GameObject lengua = new GameObject("lengua");
