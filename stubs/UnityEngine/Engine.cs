@@ -9,8 +9,10 @@ using System.Reflection;
 namespace UnityEngine {
 
 	public static class Engine {
-		// The game time of one frame, at timeScale 1; also the physics step.
-		public const float step = 0.02f;
+		// The game time of one frame, at timeScale 1; also the physics step. The clock adds it as a
+		// double, so that timers land on whole frames.
+		private const double frame = 0.02;
+		public const float step = (float)frame;
 		internal static readonly List<GameObject> scene = new List<GameObject>();
 		internal static HashSet<KeyCode> held = new HashSet<KeyCode>();
 		internal static HashSet<KeyCode> heldBefore = new HashSet<KeyCode>();
@@ -67,7 +69,7 @@ namespace UnityEngine {
 			held = new HashSet<KeyCode>(keys);
 			bool running = Time.timeScale > 0;
 			Time.deltaTime = step * Time.timeScale;
-			time += 0.02 * Time.timeScale;
+			time += frame * Time.timeScale;
 			foreach (MonoBehaviour behaviour in Behaviours()) {
 				if (!behaviour.started) {
 					behaviour.started = true;
@@ -119,8 +121,11 @@ namespace UnityEngine {
 		// Calls the method of that name, private ones too; what it throws is logged and the frame
 		// goes on.
 		private static void Send(MonoBehaviour target, string message, params object[] arguments) {
+			if (!target) {
+				return;
+			}
 			MethodInfo method = target.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (!target || method == null) {
+			if (method == null) {
 				return;
 			}
 			try {
