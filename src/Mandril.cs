@@ -37,7 +37,7 @@ public class Mandril : MonoBehaviour {
 	void Start () {
 		//Variable asociada a un componente dentro de la consola de Unity
 		animacion=GetComponent<Animator>();
-		// Starts walking right; deFrente defaults to false and is only flipped, never read.
+		// Starts walking right; deFrente defaults to false, the sprite as it is (not mirrored).
 		izquierda=false;
 		//Invoca un método con después de un delay determinado
 		Invoke("atacar",1);
@@ -49,12 +49,16 @@ public class Mandril : MonoBehaviour {
 		//Método condicional que realiza un if(izquierda==true){}
 		if (izquierda){
 			//Método que invoca a rotar180 para que el personaje se encuentre de frente al camaleón
-			rotar180();
+			if (!deFrente)
+				rotar180();
 			//Método del componente trasform que asigna el movimiento al objeto, indicando el eje sobre el cual va a dar vel
 			transform.Translate(new Vector2((-1),0) * Time.deltaTime*velocidad);
 			//Método que invoca el cambio de dirección tras el tiempo indicado
 			Invoke("irDerecha",tiempo);
 		}else if(izquierda==false){
+			//Vuelve la imagen a su dirección original al caminar a la derecha
+			if (deFrente)
+				rotar180();
 			//Método del componente trasform que asigna el movimiento al objeto, indicando el eje sobre el cual va a dar vel
 			transform.Translate(new Vector2(1,0) * Time.deltaTime*velocidad);
 			//Método que invoca el cambio de dirección tras el tiempo indicado
@@ -75,8 +79,8 @@ public class Mandril : MonoBehaviour {
 	/// Delegar la posibilidad de ejecución de un condicional true
 	/// </summary>
 	public void irIzquierda(){
-		// While izquierda is true, Update calls rotar180 every frame, so the sprite mirrors on
-		// every frame it walks left.
+		// Update mirrors the sprite once when it starts walking left, and back once when it walks
+		// right again.
 		izquierda=true;
 	}
 	
@@ -84,8 +88,7 @@ public class Mandril : MonoBehaviour {
 	/// Rota sobre su propio eje, cambiando la posibilidad de dirección
 	/// </summary>
 	public void rotar180(){
-		// Every call toggles the state, so the facing depends on how many frames have been spent
-		// going left.
+		// Every call toggles the state; Update calls it only when the direction changes.
 		deFrente=!deFrente;
 		//Recibe la capacidad de transformar el vector del personaje en uno de diferente escala, partiendo de la misma
 		Vector3 escala=transform.localScale;

@@ -91,6 +91,10 @@ public class MapaYEnemigos : Escena {
 		Frames(11);
 		Assert.Equal(9, mandril.transform.position.x, 3);
 		Assert.Equal(-1, mandril.transform.localScale.x);
+		Frames(1);
+		Assert.Equal(-1, mandril.transform.localScale.x);
+		Frames(100);
+		Assert.Equal(1, mandril.transform.localScale.x);
 	}
 
 	// A new enemy that dies by triggers tagged "bala" or "dardo" and collisions tagged "roca" or
