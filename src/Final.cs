@@ -33,7 +33,7 @@ public class Final : MonoBehaviour {
 	/// </summary>
 	void Update () {
 		//Evalua si alguna tecla del teclado es apretada en determinado instante
-		if (Input.anyKey){
+		if (Input.anyKeyDown){
 			//Invoca a una animación en un determinado momento
 			animacion.SetTrigger("2");
 			//Acalla el estado del audio musica relativo al nivel posterior a esta escena

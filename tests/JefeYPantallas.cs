@@ -93,7 +93,9 @@ public class JefeYPantallas : Escena {
 		Assert.True(animacion.GetBool("2"));
 		Assert.False(musica.audio.isPlaying);
 		Assert.True(final.campana.audio.isPlaying);
-		Frames(199);
+		Frames(1, Space);
+		Assert.Equal(0.02f, final.campana.audio.time, 3);
+		Frames(198);
 		Assert.Equal("", Application.loadedLevelName);
 		Frames(1);
 		Assert.Equal("Titulos", Application.loadedLevelName);

@@ -35,9 +35,16 @@ namespace UnityEngine {
 		public bool isPlaying;
 		public float volume = 1;
 		public bool mute;
+		private int playedAt;
+
+		// The playback position: the frames since Play, in seconds.
+		public float time {
+			get { return isPlaying ? (Time.frameCount - playedAt) * Engine.step : 0; }
+		}
 
 		public void Play() {
 			isPlaying = true;
+			playedAt = Time.frameCount;
 		}
 
 		public void Stop() {

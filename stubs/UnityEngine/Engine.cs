@@ -65,6 +65,7 @@ namespace UnityEngine {
 		}
 
 		private static void Frame(KeyCode[] keys) {
+			Time.frameCount++;
 			heldBefore = held;
 			held = new HashSet<KeyCode>(keys);
 			bool running = Time.timeScale > 0;
@@ -243,6 +244,8 @@ namespace UnityEngine {
 	public static class Time {
 		public static float deltaTime { get; internal set; }
 		public static float timeScale = 1;
+		// The frames run so far, whatever the timeScale.
+		public static int frameCount { get; internal set; }
 	}
 
 	public static class Application {
