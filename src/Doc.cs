@@ -71,8 +71,7 @@ public class Doc : MonoBehaviour {
 		correr=true;
 		//Desactivar el disparador
 		disparador.activo=false;
-		// The timer is not cancelled on death, so the loop keeps going until finDelJuego loads
-		// another scene.
+		// morir cancels this timer, so the loop stops on death.
 		Invoke("reiniciarAtaque",6);
 	}
 	
@@ -114,6 +113,11 @@ public class Doc : MonoBehaviour {
 	/// de poder finalizar la escena
 	/// </summary>
 	public void morir (){
+		//Detiene el ciclo de ataque pendiente y la carrera
+		CancelInvoke("reiniciarAtaque");
+		CancelInvoke("invocarAtaque");
+		CancelInvoke("Atacar");
+		correr=false;
 		//Desactiva la variable estática con el objetivo de evitar su ejecución después de este ciclo
 		disparador.activo=false;
 		//Desactivar la pantalla con un efecto fadeIn

@@ -62,8 +62,10 @@ public class botonPisoDoc : MonoBehaviour {
 	/// </summary>
 	/// <param name="colision">Información sobre la colisión</param>
 	void OnCollisionExit2D(Collision2D colision){
-			// Any collider leaving releases the button, not only the chameleon.
-			botonPresionado=false;
-			boton=true;
+			// Only the chameleon leaving releases the button.
+			if (colision.gameObject.tag=="camaleon"){
+				botonPresionado=false;
+				boton=true;
+			}
 	} 
 }

@@ -33,7 +33,8 @@ public class pausa : MonoBehaviour {
 			//Asociación de la propiedad al true para silenciar el audio del nivel
 			nivel.audio.mute=true;
 			//Asociación del sonido para indicar que está abierta la ventana
-			audio.Play();
+			if (Input.GetKeyDown(KeyCode.P))
+				audio.Play();
 			//Evalua si alguna tecla del teclado es apretada en determinado instante
 		}else if(Input.anyKey){
 			// Holding P keeps re-entering the first branch, so the game resumes only after P is

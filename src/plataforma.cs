@@ -27,12 +27,12 @@ public class plataforma : MonoBehaviour {
 	}
 	void  OnCollisionEnter2D ( Collision2D colision  ){
 		if ((colision.gameObject.tag == "tope")) {
-			// velocidad stays zero afterwards, so a later reactivation reparents the character
-			// without moving.
+			// The platform is done: disabling it keeps Update from activating it again.
 			velocidad = 0;
 			camaleon.parent = null;
 			animacion.SetBool("1",false);
 			activado = false;
+			enabled = false;
 		}
 	}
 }

@@ -106,7 +106,7 @@ namespace UnityEngine {
 
 		private static void Broadcast(string message) {
 			foreach (MonoBehaviour behaviour in Behaviours()) {
-				if (behaviour.started) {
+				if (behaviour.started && behaviour.enabled) {
 					Send(behaviour, message);
 				}
 			}
@@ -138,6 +138,10 @@ namespace UnityEngine {
 
 		internal static void Invoke(MonoBehaviour target, string method, float seconds) {
 			timers.Add(new Timer { due = time + seconds, target = target, method = method });
+		}
+
+		internal static void CancelInvoke(MonoBehaviour target, string method) {
+			timers.RemoveAll(timer => timer.target == target && timer.method == method);
 		}
 
 		internal static void Destroy(Object target, float seconds) {

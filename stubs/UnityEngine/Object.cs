@@ -119,10 +119,17 @@ namespace UnityEngine {
 
 	public class MonoBehaviour : Component {
 		internal bool started;
+		// A disabled behaviour gets no FixedUpdate, Update or OnGUI; messages still reach it.
+		public bool enabled = true;
 
 		// Calls the named method of this behaviour time seconds of game time later.
 		public void Invoke(string methodName, float time) {
 			Engine.Invoke(this, methodName, time);
+		}
+
+		// Drops the pending calls of the named method.
+		public void CancelInvoke(string methodName) {
+			Engine.CancelInvoke(this, methodName);
 		}
 	}
 
