@@ -9,7 +9,7 @@ public class plataforma : MonoBehaviour {
 	public float velocidad;
 	private bool activado;
 	void  Start (){
-		animacion = (Animator)GetComponent(typeof(Animator));
+		animacion = GetComponent<Animator>();
 	}
 	void  Update (){
 		if (activado) {
@@ -20,7 +20,7 @@ public class plataforma : MonoBehaviour {
 
 			// Activates when distance is at most distancia, including equal; once activado is set,
 			// distance is no longer checked.
-			if (!(Vector2.Distance(transform.position, camaleon.position) > distancia)) {
+			if (Vector2.Distance(transform.position, camaleon.position) <= distancia) {
 				activado = true;
 			}
 		}

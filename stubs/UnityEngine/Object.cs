@@ -111,10 +111,6 @@ namespace UnityEngine {
 		public T GetComponent<T>() where T : Component {
 			return gameObject.GetComponent<T>();
 		}
-
-		public Component GetComponent(Type type) {
-			return gameObject.GetComponent(type);
-		}
 	}
 
 	public class MonoBehaviour : Component {
