@@ -219,7 +219,7 @@ namespace UnityEngine {
 		}
 
 		public static bool anyKeyDown {
-			get { return Engine.held.Any(key => !Engine.heldBefore.Contains(key)); }
+			get { return Engine.held.Any(GetKeyDown); }
 		}
 
 		public static bool GetKey(KeyCode key) {
